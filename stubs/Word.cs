@@ -130,7 +130,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal void Close()
         {
-            if (form != null) form.Close();
+            if (form != null && !form.IsDisposed) form.Close();
         }
     }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using South.Template;
@@ -25,6 +26,9 @@ public class AddInTests
         Assert.Equal(MsoCTPDockPosition.msoCTPDockPositionRight, pane.DockPosition);
         Assert.IsType<TemplatePlane>(pane.Control);
         Assert.Equal("文档1", WordHelper.GetTemplate(doc).TemplateName);
+
+        pane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionBottom;
+        Assert.Equal(Orientation.Vertical, Host.Find<SplitContainer>(pane.Control, "templateSplitContainer").Orientation);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using South.Template;
@@ -57,5 +58,21 @@ static class Host
             act(Application.OpenForms[Application.OpenForms.Count - 1]);
         };
         timer.Start();
+    }
+}
+
+/// <summary>A folder of its own for each test, removed after it.</summary>
+public abstract class FolderTest : IDisposable
+{
+    protected readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+    protected FolderTest()
+    {
+        Directory.CreateDirectory(folder);
+    }
+
+    public virtual void Dispose()
+    {
+        Directory.Delete(folder, true);
     }
 }

@@ -30,7 +30,7 @@ public class TableOptionsFormTests
     }
 
     [Fact]
-    public void ResetRestoresTheEntriesAndOkCapsThePageRows()
+    public void ResetRestoresTheEntries_OkCapsThePageRowsAndKeepsOneHeaderRow()
     {
         TableOptions options = new TableOptions();
         using (TableOptionsForm form = new TableOptionsForm { Options = options })
@@ -45,10 +45,14 @@ public class TableOptionsFormTests
             Host.Find<TextBox>(form, "rowsPerPageTextBox").Text = "30";
             Host.Find<TextBox>(form, "firstPageRowsTextBox").Text = "40";
             Host.Find<TextBox>(form, "lastPageRowsTextBox").Text = "50";
+            Host.Find<CheckBox>(form, "headerCheckBox").Checked = true;
+            Host.Find<TextBox>(form, "headerStartTextBox").Text = "2";
+            Host.Find<TextBox>(form, "headerRowsTextBox").Text = "x";
             Host.Find<Button>(form, "okButton").PerformClick();
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equivalent(new TableOptions { RowsPerPage = 30, FirstPageRows = 30, LastPageRows = 30 }, options, true);
+            Assert.Equivalent(new TableOptions { RowsPerPage = 30, FirstPageRows = 30, LastPageRows = 30, RepeatHeader = 1, HeaderStartRow = 2 }, options, true);
+            Assert.Equal(1, options.HeaderRows);
         }
     }
 }

@@ -8,15 +8,13 @@ using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
 /// <summary>The pane as the ribbon button opens it, on a document whose template is imported from its folder's store.</summary>
-public class TemplatePlaneTests : IDisposable
+public class TemplatePlaneTests : FolderTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     readonly Word.Document doc;
     readonly TemplatePlane plane;
 
     public TemplatePlaneTests()
     {
-        Directory.CreateDirectory(folder);
         File.WriteAllText(Path.Combine(folder, TemplateXmlFile.FileName),
             "<Templates><Template TemplateName='报表.docx'><Query QueryName='订单'><FieldName>编号</FieldName><FieldName>客户</FieldName><FieldName>金额</FieldName></Query></Template></Templates>");
         doc = Host.Open(Path.Combine(folder, "报表.docx"));
@@ -27,10 +25,10 @@ public class TemplatePlaneTests : IDisposable
         Click("importButton");
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         doc.Close();
-        Directory.Delete(folder, true);
+        base.Dispose();
     }
 
     TemplateInfo Template

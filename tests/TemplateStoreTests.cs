@@ -5,20 +5,8 @@ using South.WordAddIn;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
-public class TemplateStoreTests : IDisposable
+public class TemplateStoreTests : FolderTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-
-    public TemplateStoreTests()
-    {
-        Directory.CreateDirectory(folder);
-    }
-
-    public void Dispose()
-    {
-        Directory.Delete(folder, true);
-    }
-
     [Fact]
     public void ExportedTemplateImportsEqual_UnsavedDocumentHasNoStore()
     {

@@ -109,40 +109,32 @@ namespace South.Template
                 element.AppendChild(element.OwnerDocument.CreateElement("FieldName")).InnerText = name;
         }
 
+        static void ReadElements<T>(XmlNode node, string name, List<T> items, Action<XmlElement, T> readMore) where T : new()
+        {
+            foreach (XmlElement e in node.SelectNodes(name))
+            {
+                T item = new T();
+                ReadAttributes(e, item);
+                if (readMore != null) readMore(e, item);
+                items.Add(item);
+            }
+        }
+
         /// <summary>
         /// 从 Template 节点读取模板
         /// </summary>
         public static void ReadXmlNode(TemplateInfo template, XmlNode node)
         {
             ReadAttributes((XmlElement)node, template);
-            foreach (XmlElement e in node.SelectNodes("Query"))
+            ReadElements(node, "Query", template.TemplateSources, (e, query) => ReadNames(e, query.FieldNames));
+            ReadElements(node, "Field", template.TemplateFields, null);
+            // 表格选项是 Table 节点的属性
+            ReadElements(node, "Table", template.TemplateTables, (e, table) =>
             {
-                TemplateQuery query = new TemplateQuery();
-                ReadAttributes(e, query);
-                ReadNames(e, query.FieldNames);
-                template.TemplateSources.Add(query);
-            }
-            foreach (XmlElement e in node.SelectNodes("Field"))
-            {
-                TemplateField field = new TemplateField();
-                ReadAttributes(e, field);
-                template.TemplateFields.Add(field);
-            }
-            foreach (XmlElement e in node.SelectNodes("Table"))
-            {
-                // 表格选项是 Table 节点的属性
-                TemplateTable table = new TemplateTable();
-                ReadAttributes(e, table);
                 ReadAttributes(e, table.TableOptions);
                 ReadNames(e, table.FieldNames);
-                template.TemplateTables.Add(table);
-            }
-            foreach (XmlElement e in node.SelectNodes("Image"))
-            {
-                TemplateImage image = new TemplateImage();
-                ReadAttributes(e, image);
-                template.TemplateImages.Add(image);
-            }
+            });
+            ReadElements(node, "Image", template.TemplateImages, null);
         }
 
         /// <summary>
