@@ -114,7 +114,7 @@ namespace South.WordAddIn
                 double mh = 0;
                 // Blank or unparsable text fails here too, so the Double.Parse below only sees
                 // text that already parsed.
-                if(string.IsNullOrWhiteSpace(this.adjustRowHeightTextBox.Text)||!Double.TryParse(this.adjustRowHeightTextBox.Text.Trim(),out mh) || mh < 0.01)
+                if(string.IsNullOrWhiteSpace(this.adjustRowHeightTextBox.Text)||!Double.TryParse(this.adjustRowHeightTextBox.Text.Trim(),out mh) || mh <= 0.01)
                 {
                     MessageBox.Show(this, "动态行高最小值应该大于0.01！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;

@@ -58,8 +58,9 @@ namespace South.WordAddIn
             {
                 TemplateXmlFile.SaveTemplate(template);
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                MessageBox.Show(exp.Message);
             }
         }
    
@@ -122,14 +123,14 @@ namespace South.WordAddIn
                 List<CustomXMLPart> xmlParts = new List<CustomXMLPart>();
                 foreach (CustomXMLPart xmlPart in doc.CustomXMLParts)
                 {
-                    if (xmlPart.BuiltIn) continue;
+                    if (xmlPart.BuiltIn || GetTemplateNode(xmlPart) == null) continue;
                     xmlParts.Add(xmlPart);
                 }
 
                 foreach (CustomXMLPart xmlPart in xmlParts)
                 {
-                    // Every non-built-in part is removed, not only Template ones, so exactly one
-                    // custom part remains after the add.
+                    // Only Template parts are removed; other add-ins' parts stay, and exactly one
+                    // Template part remains after the add.
                     xmlPart.Delete();
                 }
                 XmlDocument xmlDoc = new XmlDocument();

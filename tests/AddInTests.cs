@@ -32,9 +32,10 @@ public class AddInTests
     }
 
     [Fact]
-    public void SavingWritesTheTemplateIntoTheDocumentOnlyWithQueries()
+    public void SavingWritesTheTemplateIntoTheDocumentOnlyWithQueriesAndKeepsOtherParts()
     {
         Word.Document doc = Host.Open("");
+        doc.CustomXMLParts.Add("<other/>", null);
         WordHelper.TemplateDictionary[doc] = new TemplateInfo();
         doc.Save();
         Assert.Null(TemplateSetting.GetTemplateFromDoc(doc));
@@ -46,6 +47,8 @@ public class AddInTests
         doc.Save();
 
         Assert.Equivalent(template, TemplateSetting.GetTemplateFromDoc(doc), true);
+        Assert.Equal(3, doc.CustomXMLParts.Cast<CustomXMLPart>().Count());
+        Assert.Contains(doc.CustomXMLParts.Cast<CustomXMLPart>(), part => part.XML == "<other/>");
     }
 
     [Fact]
