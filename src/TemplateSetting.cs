@@ -134,14 +134,12 @@ namespace South.WordAddIn
                     xmlPart.Delete();
                 }
                 XmlDocument xmlDoc = new XmlDocument();
-                XmlDeclaration xmldecl;
-                xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", "yes");
+                XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", "yes");
                 xmlDoc.AppendChild(xmldecl);
                 XmlElement root = xmlDoc.CreateElement("Template");
                 xmlDoc.AppendChild(root);
                 TemplateXmlFile.WriteXmlNode(template, xmlDoc, root);
-                string xml = xmlDoc.InnerXml;
-                doc.CustomXMLParts.Add(xml, System.Reflection.Missing.Value);
+                doc.CustomXMLParts.Add(xmlDoc.InnerXml, System.Reflection.Missing.Value);
             }
             catch (Exception exp)
             {

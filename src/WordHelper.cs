@@ -62,7 +62,6 @@ namespace South.WordAddIn
             // left as they are.
             if (template.TemplateSources.Count == 0) return;
             TemplateSetting.SaveTemplateToDoc(template, doc);
-            return;
         }
 
         public static void SetDocModified(Word.Document doc)
@@ -468,9 +467,9 @@ namespace South.WordAddIn
             // valid until it is cleared.
             foreach(var pair in TemplatePlaneDictionary)
             {
-                var cts = pair.Value;
-                Globals.ThisAddIn.CustomTaskPanes.Remove(cts);
-                cts.Dispose();
+                var taskPane = pair.Value;
+                Globals.ThisAddIn.CustomTaskPanes.Remove(taskPane);
+                taskPane.Dispose();
             }
             TemplatePlaneDictionary.Clear();
         }
